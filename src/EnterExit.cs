@@ -44,7 +44,7 @@ public class EnterExit : MonoBehaviour {
 		autoCam.SetTarget(player.transform); 
 		player.SetActive(true);
 		carController.enabled = false;
-		// Car audio stays enabled after exit, unlike the controller, which is turned off.
+		carAudio.enabled = false;
 		player.transform.parent = null;
 	}
 	
