@@ -112,9 +112,7 @@ public class CarAudio : MonoBehaviour {}
 
 public static class Appodeal {
 	public static void initialize(string appKey) { Console.WriteLine("Appodeal.initialize " + appKey); }
-
 	public static void setInterstitialCallbacks(AppodealInterstitialCallbacks callbacks) { Console.WriteLine("Appodeal.setInterstitialCallbacks"); }
-
 	public static bool show(int adTypes) {
 		Console.WriteLine("Appodeal.show " + adTypes);
 		return false;
