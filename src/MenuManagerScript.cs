@@ -26,5 +26,6 @@ public class MenuManagerScript : MonoBehaviour {
 	
 	public void ExitGame() {
 		Appodeal.show(1);
+		Application.Quit();
 	}
 }

@@ -58,6 +58,8 @@ namespace UnityEngine {
 
 	public static class Application {
 		public static int loadedLevel;
+		public static bool quit;
+		public static void Quit() { quit = true; }
 		public static void LoadLevel(int index) { loadedLevel = index; }
 	}
 

@@ -8,7 +8,7 @@ using UnityStandardAssets.Cameras;
 public static class UnityPlayer {
 	public static void Main() {
 		int builtLevel = -1;
-		for(string line = ""; line != null; line = Console.ReadLine()) {
+		for(string line = ""; line != null && !Application.quit; line = Console.ReadLine()) {
 			if(Application.loadedLevel != builtLevel) {
 				builtLevel = Application.loadedLevel;
 				GameObject.all.Clear();

@@ -7,6 +7,7 @@ public class GameTests {
 	static string Run(int level, string input) {
 		StringWriter output = new();
 		Application.loadedLevel = level;
+		Application.quit = false;
 		Console.SetIn(new StringReader(input));
 		Console.SetOut(output);
 		UnityPlayer.Main();
@@ -18,6 +19,8 @@ public class GameTests {
 		string output = Run(0, "Exit\nPlay\n");
 		Assert.Matches("initialize YOUR_APPODEAL_APP_KEY\n.+\n.+setContext.+\n.+runOnUiThread.+\n.+init.+\n.+show 8\n", output);
 		Assert.Contains("show 1", output);
+		Assert.Equal(0, Application.loadedLevel);
+		output = Run(0, "Play\n");
 		Assert.Contains("Script\nLoading 0 0 Text", output);
 		Assert.Equal(1, Application.loadedLevel);
 	}
