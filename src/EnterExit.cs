@@ -6,7 +6,7 @@ public class EnterExit : MonoBehaviour {
 	MonoBehaviour carController;
 	MonoBehaviour carAudio;
 	GameObject player;
-	float distanceToPlayer;
+	float sqrDistanceToPlayer;
 	bool inCar;
 	
 	void Start () {
@@ -22,7 +22,7 @@ public class EnterExit : MonoBehaviour {
 		if(!inCar) {
 			// Squared distance avoids a square root, so the threshold of 8 in OnGUI compares
 			// against about 2.83 world units.
-			distanceToPlayer = (this.transform.position - player.transform.position).sqrMagnitude;
+			sqrDistanceToPlayer = (this.transform.position - player.transform.position).sqrMagnitude;
 		}
 	}
 	
@@ -49,9 +49,9 @@ public class EnterExit : MonoBehaviour {
 	}
 	
 	void OnGUI() {
-		// distanceToPlayer is frozen while driving, so after exit the enter button uses the last
+		// sqrDistanceToPlayer is frozen while driving, so after exit the enter button uses the last
 		// value until LateUpdate refreshes it.
-		if(!inCar && distanceToPlayer < 8) {
+		if(!inCar && sqrDistanceToPlayer < 8) {
 			if(GUI.Button (new Rect(Screen.width / 2 - 50, Screen.height / 2 - 30, 150, 70),"Сесть в машину")) {
 				doEnter();
 			}
